@@ -103,6 +103,7 @@ namespace InstallerClass
 					
 					// Start the process with the info we specified.
 					install.WaitForExit();
+					install.Dispose();
 				}
 				
 			} 
