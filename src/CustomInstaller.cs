@@ -98,10 +98,10 @@ namespace InstallerClass
 					// "/S" asks the companion setup to run silently.
 					processInfo.Arguments = "/S";
 					processInfo.UseShellExecute = true;
-					// The installer blocks here until the companion setup exits.
+					// Start the process with the info we specified.
 					Process install = Process.Start(processInfo);
 					
-					// Start the process with the info we specified.
+					// The installer blocks here until the companion setup exits.
 					install.WaitForExit();
 					install.Dispose();
 				}
